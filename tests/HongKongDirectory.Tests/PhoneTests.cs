@@ -28,6 +28,14 @@ namespace Hong_Kong_Directory.Tests
         }
 
         [Fact]
+        public void PublicTransportOpensTheBusMtrAndTramPages()
+        {
+            var screens = Type("button1\nbutton1\nback\nbutton2\nback\nbutton3\n");
+            Assert.Equal("HONG KONG DIRECTORY\npublic transport\n[button1] Bus\n[button2] MTR\n[button3] Tram", screens[1]);
+            Assert.Equal(new[] { "HONG KONG DIRECTORY\nbus", screens[1], "HONG KONG DIRECTORY\nMTR", screens[1], "HONG KONG DIRECTORY\ntram" }, screens[2..]);
+        }
+
+        [Fact]
         public void MinibusShowsTheTappedListingInTheBrowser()
         {
             var screens = Type("button2\nbutton1\nbutton7\n");
