@@ -63,7 +63,7 @@ namespace System.Windows.Controls
         public bool Navigate(Uri source)
         {
             var assembly = Application.Current.GetType().Assembly;
-            var xaml = assembly.GetManifestResourceStream(source.OriginalString.TrimStart('/'));
+            var xaml = Application.GetXaml(assembly, source);
             if (xaml == null)
             {
                 var failed = new NavigationFailedEventArgs(source, new InvalidOperationException($"No XAML was found at the location '{source}'."));

@@ -31,9 +31,11 @@ namespace System.Windows
         // Builds the element tree of the .xaml that the component's assembly embeds under the uri's path.
         public static void LoadComponent(object component, Uri resourceLocator)
         {
-            var xaml = component.GetType().Assembly.GetManifestResourceStream(resourceLocator.OriginalString.TrimStart('/'));
-            Fill(component, XDocument.Load(xaml).Root, component);
+            Fill(component, XDocument.Load(GetXaml(component.GetType().Assembly, resourceLocator)).Root, component);
         }
+
+        // The .xaml that the assembly embeds under the uri's path, or null where it holds none.
+        internal static IO.Stream GetXaml(Assembly assembly, Uri uri) => assembly.GetManifestResourceStream(uri.OriginalString.TrimStart('/'));
 
         // Sets the element's attributes on target and adds its children; event handlers are the component's methods.
         static void Fill(object target, XElement element, object component)
